@@ -1,0 +1,27 @@
+namespace SRAnalysis.Reports.TiposDados
+{
+    /// <summary>
+    /// Row type for the staff report, with columns A and B.
+    /// </summary>
+    public class ReportFuncionarios
+    {
+        private string a;
+        private string b;
+
+        public ReportFuncionarios(string _a, string _b)
+        {
+            this.a = _a;
+            this.b = _b;
+        }
+
+        public string A
+        {
+            get { return this.a; }
+        }
+
+        public string B
+        {
+            get { return this.b; }
+        }
+    }
+}
