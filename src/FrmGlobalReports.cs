@@ -143,9 +143,7 @@ namespace SRAnalysis.Reports
                     InitializeComponent("SRAnalysis_Reports_TiposDados_ReportComandos", "SRAnalysis.Reports.TiposRelatorios.ReportComandos.rdlc");
 
                     reportParameters = new List<ReportParameter>();
-                    // This case reuses the protocol report title text, so the shown title is the
-                    // one set here and not taken from the report name.
-                    reportParameters.Add(new ReportParameter("Title", "Relatório de Protocolos"));
+                    reportParameters.Add(new ReportParameter("Title", "Relatório de Comandos"));
                     // "Extra" is the caller's free text; it is empty when the shortest constructor
                     // was used.
                     reportParameters.Add(new ReportParameter("Extra", extraParameter));
@@ -158,8 +156,7 @@ namespace SRAnalysis.Reports
                     InitializeComponent("SRAnalysis_Reports_TiposDados_ReportAlertas", "SRAnalysis.Reports.TiposRelatorios.ReportAlertas.rdlc");
 
                     reportParameters = new List<ReportParameter>();
-                    // Same title text as the protocol report, as in the command report above.
-                    reportParameters.Add(new ReportParameter("Title", "Relatório de Protocolos"));
+                    reportParameters.Add(new ReportParameter("Title", "Relatório de Alertas"));
                     reportParameters.Add(new ReportParameter("Extra", extraParameter));
 
                     this.reportViewer1.LocalReport.SetParameters(reportParameters);
@@ -383,8 +380,7 @@ namespace SRAnalysis.Reports
         }
 
         /// <summary>
-        /// Refreshes a second time when the form loads; only takes effect if this handler is wired
-        /// to the Load event.
+        /// Refreshes a second time when the form loads.
         /// </summary>
         private void FrmShowReports_Load(object sender, EventArgs e)
         {

@@ -4,7 +4,6 @@ using SRODL.ClassDefinition.Rotas;
 using System.Data.SqlClient;
 using SRODL.Analysis;
 using SRODL.Interfaces.Rotas;
-using SRODL.Sorters;
 using SRODL;
 using System.Collections.Generic;
 using System.Linq;

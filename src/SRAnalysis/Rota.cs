@@ -4,7 +4,6 @@ using SRODL.ClassDefinition.Rotas;
 using System.Data.SqlClient;
 using SRODL.Analysis;
 using SRODL.Interfaces.Rotas;
-using SRODL.Sorters;
 using SRODL;
 using SRDAL.Rotas;
 using SRBL.Rotas;
@@ -203,8 +202,8 @@ namespace SRAnalysis
                 {
                     try
                     {
-                        // The stored RotaID is the route point closest to the marker rather than a
-                        // vehicle GPS point.
+                        // The stored RotaID is the stage's GPS record closest to the marker, not
+                        // necessarily one of this vehicle's.
                         IRotaGPS rPosP = new DALMarco().GetApproxRotaID(ProvaID, EtapaID, marco.Latitude, marco.Longitude);
 
                         int inseridaP = -1;
@@ -223,13 +222,13 @@ namespace SRAnalysis
                         infraccao.EtapaID = EtapaID;
                         infraccao.TipoInfraccao = 2;
                         infraccao.VeiculoID = VeiculoID;
-                        // ZonaID and Distancia carry over the values left by the last point in the
-                        // off-route loop, not values tied to this checkpoint.
+                        // ZonaID carries over the value left by the last point in the off-route
+                        // loop, not one tied to this checkpoint.
                         infraccao.ZonaID = zona_min;
                         infraccao.Velocidade = 0;
                         infraccao.RotaID = rPosP.PK_ID;
                         infraccao.Penalizacao = 888;
-                        infraccao.Distancia = distancia_min;
+                        infraccao.Distancia = rDistanceP;
 
                         lstInfraccoes.Add(infraccao);
 

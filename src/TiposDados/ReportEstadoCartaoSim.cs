@@ -1,6 +1,7 @@
 namespace SRAnalysis.Reports.TiposDados
 {
     /// <summary>
+    /// Row type for the SIM card state report, with columns A and B.
     /// Immutable two-value report row; both values are set once in the constructor and only exposed
     /// through read-only properties.
     /// </summary>

@@ -1,20 +1,13 @@
 namespace SRAnalysis.Reports.TiposDados
 {
-    /// <summary>
-    /// Row type for the protocol report; its single column is A.
-    /// </summary>
-    public class ReportProtocolos
+    public partial class ReportProtocolos
     {
-        private string a;
-
+        /// <summary>
+        /// Row type for the protocol report; its single column is A.
+        /// </summary>
         public ReportProtocolos(string _a)
         {
             this.a = _a;
-        }
-
-        public string A
-        {
-            get { return this.a; }
         }
     }
 }

@@ -4,7 +4,7 @@ namespace SRAnalysis.Reports.TiposDados
     /// Immutable two-value report row; both values are set once in the constructor and only exposed
     /// through read-only properties.
     /// </summary>
-    public class ReportProtocolos
+    public partial class ReportProtocolos
     {
         private string a;
         private string b;

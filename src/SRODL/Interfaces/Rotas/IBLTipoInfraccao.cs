@@ -1,0 +1,7 @@
+namespace SRODL.Interfaces.Rotas
+{
+    public interface IBLTipoInfraccao
+    {
+        ITipoInfraccao GetTipoInfraccaoByID(int TipoInfraccaoID);
+    }
+}
