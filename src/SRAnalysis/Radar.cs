@@ -42,15 +42,15 @@ namespace SRAnalysis
 
             foreach (IZonaRadar zona in dsRotas)
             {
-                // Dictionary.Add throws if two radar zones share a ZonaID, and likewise below if
-                // zones overlap on a route PosicaoID.
+                // Dictionary.Add throws if two radar zones share a ZonaID. A route PosicaoID held
+                // by two zones (a shared boundary) belongs to the later one.
                 VelocidadeRadar.Add(zona.ZonaID, zona.VelocidadeZona);
 
                 ArrayList zonasRotaResult = new DALRota().GetRotaMainByPosicoesZona(ProvaID, EtapaID, zona.PosicaoInicio, zona.PosicaoFim);
                 foreach (IRota rota in zonasRotaResult)
                 {
-                    zonasEntreRadares.Add(rota.PosicaoID, rota);
-                    ZonaMatch.Add(rota.PosicaoID, zona.ZonaID);
+                    zonasEntreRadares[rota.PosicaoID] = rota;
+                    ZonaMatch[rota.PosicaoID] = zona.ZonaID;
                 }
             }
             // With no zones this stays Int32.MaxValue, which is passed on as the lowest speed

@@ -44,8 +44,8 @@ namespace SRAnalysis
                 ArrayList zonasRotaResult = new DALRota().GetRotaMainByPosicoesZona(ProvaID, EtapaID, zona.PosicaoInicio, zona.PosicaoFim);
                 foreach (IRota rota in zonasRotaResult)
                 {
-                    zonasEntreRadares.Add(rota.PosicaoID, rota);
-                    ZonaMatch.Add(rota.PosicaoID, zona.ZonaID);
+                    zonasEntreRadares[rota.PosicaoID] = rota;
+                    ZonaMatch[rota.PosicaoID] = zona.ZonaID;
                 }
             }
 
@@ -93,7 +93,7 @@ namespace SRAnalysis
             foreach (IRotaGPS pos in rPosicoes)
             {
                 // Reset per point so each point gets its own nearest segment; zona_min stays -1
-                // when no segment exists.
+                // when no segment exists, and then the point is not judged.
                 distancia_min = double.MaxValue;
                 zona_min = -1;
                 foreach (IRota rota in zonasEntreRadares.Values)
@@ -134,7 +134,7 @@ namespace SRAnalysis
 
                 // se a distancia minima do ponto de passagem ao eixo zona estiver fora da
                 // margem de erro das infraccoes, laminar
-                if (distancia_min > Distancia && distancia_min != double.PositiveInfinity && distancia_min != double.NegativeInfinity)
+                if (zona_min != -1 && distancia_min > Distancia && distancia_min != double.PositiveInfinity && distancia_min != double.NegativeInfinity)
                 {
                     ArrayList posicoesVeiculo = null;
 

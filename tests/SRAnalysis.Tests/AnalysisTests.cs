@@ -1,5 +1,7 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
+using SRAnalysis.Reports;
 using SRBL.Rotas;
 using SRODL.Analysis;
 using SRODL.Interfaces.Rotas;
@@ -46,6 +48,40 @@ namespace SRAnalysis.Tests
             Assert.Equal(new[] { 60, 70, 85 }, stored.Select(i => i.Velocidade));
             Assert.Equal(at60, stored[0].RotaID);
             Assert.All(stored, i => Assert.InRange(i.Distancia, 10, 12));
+        }
+
+        [Fact]
+        public void RadarGivesAPositionThatTwoZonesShareToTheOneStartingThere()
+        {
+            Stage stage = new Stage(9004);
+            stage.Route(-8.0, -7.998, -7.996, -7.994, -7.992, -7.99);
+            stage.Zone("Recta", 1, 3, 50);
+            stage.Zone("Curva", 3, 6, 80);
+            ArrayList zonas = new ArrayList { new BLZonaRadar().GetZonaRadarByPosicaoID(stage.ProvaID, Stage.EtapaID, 1),
+                new BLZonaRadar().GetZonaRadarByPosicaoID(stage.ProvaID, Stage.EtapaID, 6) };
+            stage.Gps(41.0001, -7.999, 70);
+            // Beside the segment from position 3 to 4: above Recta's speed, below Curva's.
+            stage.Gps(41.0001, -7.9955, 70);
+            stage.Gps(41.0001, -7.9945, 85);
+
+            new Radar().CalculateInfractions(stage.ProvaID, Stage.EtapaID, 20, 7, zonas);
+
+            List<InfraccaoGhost> rows = new InfraccaoGhost().GetInfraccaoByProvaIDAndTipoInfraccaoID(stage.ProvaID, Stage.EtapaID, 1);
+            Assert.Equal(new[] { 2, 1 }, rows.Select(i => i.Penalizacao));
+            Assert.Equal(new[] { "Recta", "Curva" }, rows.Select(i => i.ZonaRadarNome));
+        }
+
+        [Fact]
+        public void RotaJudgesNoPointWhenTheZonesHoldNoSegment()
+        {
+            Stage stage = new Stage(9005);
+            stage.Route(-8.0, -7.998);
+            stage.Zone("Ponto", 1, 1, 50);
+            stage.Gps(41.0, -7.999, 50);
+
+            new Rota().CalculateInfractions(stage.ProvaID, Stage.EtapaID, 50, 7, new ArrayList { new BLZonaRadar().GetZonaRadarByPosicaoID(stage.ProvaID, Stage.EtapaID, 1) });
+
+            Assert.Empty(Stored(stage, 2));
         }
 
         [Fact]
