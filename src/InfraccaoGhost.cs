@@ -83,10 +83,6 @@ namespace SRAnalysis.Reports
         /// </summary>
         private InfraccaoGhost BuildIt(IInfraccao xpt)
         {
-            // The zone lookup below reads ZonaID from this copy.
-            IInfraccao p = (IInfraccao)xpt.Clone();
-
-
             InfraccaoGhost infraccaoghost = new InfraccaoGhost(xpt.ProvaID, xpt.EtapaID, xpt.InfraccaoID, xpt.VeiculoID, xpt.TipoInfraccao, xpt.ZonaID, xpt.Velocidade, xpt.RotaID, xpt.Distancia, xpt.Penalizacao);
 
             //Destribuir o tipo de infraccao as variaveis ghost e a string do tipo de infraccao(descricao)
@@ -106,7 +102,7 @@ namespace SRAnalysis.Reports
             infraccaoghost.Data = bllrotagps.GetRotaGPSByID(infraccaoghost.ProvaID, infraccaoghost.EtapaID,infraccaoghost.RotaID).Data.ToString();
 
             IBLZonaRadar bllzonaradar = new BLZonaRadar();
-            IZonaRadar zonaradar = bllzonaradar.GetZonaRadarByPosicaoID(infraccaoghost.ProvaID,infraccaoghost.EtapaID, p.ZonaID);
+            IZonaRadar zonaradar = bllzonaradar.GetZonaRadarByPosicaoID(infraccaoghost.ProvaID,infraccaoghost.EtapaID, xpt.ZonaID);
             // ZonaID is overwritten with the zone found, so the row keeps the zone ID, not the
             // position ID used for the lookup.
             infraccaoghost.ZonaID = zonaradar.ZonaID;

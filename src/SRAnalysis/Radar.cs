@@ -33,7 +33,6 @@ namespace SRAnalysis
 
             ArrayList lstInfraccoes = new ArrayList();
             int MinVelocidadeMaxRad;
-            double Distancia = Distance;
             DistanceToLineCalculator calculator = new DistanceToLineCalculator();
             Dictionary<int, int> VelocidadeRadar = new Dictionary<int, int>();
             Dictionary<int, IRota> zonasEntreRadares = new Dictionary<int, IRota>();
@@ -70,7 +69,7 @@ namespace SRAnalysis
                         // whose successor is not in any zone start no segment.
                         if (zonasEntreRadares.ContainsKey(rota.PosicaoID + 1))
                         {
-                            rotaAnt = (IRota)zonasEntreRadares[rota.PosicaoID + 1];
+                            rotaAnt = zonasEntreRadares[rota.PosicaoID + 1];
                         }
                         else rotaAnt = null;
 
@@ -90,12 +89,12 @@ namespace SRAnalysis
                                 // Infinite distances from the calculator are treated as no match;
                                 // the comparison is strict, so exactly the trigger speed is not an
                                 // infraction.
-                                if (rDistance <= (double)Distancia && rDistance != double.PositiveInfinity && rDistance != double.NegativeInfinity && pos.Velocidade > velocidadeDisparoZona)
+                                if (rDistance <= Distance && rDistance != double.PositiveInfinity && rDistance != double.NegativeInfinity && pos.Velocidade > velocidadeDisparoZona)
                                 {
                                     ArrayList posicoesVeiculo = null;
 
                                     if (RegistosVeiculos.ContainsKey(VeiculoID))
-                                        posicoesVeiculo = (ArrayList)RegistosVeiculos[VeiculoID];
+                                        posicoesVeiculo = RegistosVeiculos[VeiculoID];
 
                                     // Keys on the point's timestamp so a point matching several
                                     // segments yields only one infraction.
@@ -128,7 +127,7 @@ namespace SRAnalysis
                                             if (!RegistosVeiculos.ContainsKey(VeiculoID))
                                                 RegistosVeiculos.Add(VeiculoID, new ArrayList());
 
-                                            ((ArrayList)RegistosVeiculos[VeiculoID]).Add(pos.Data);
+                                            RegistosVeiculos[VeiculoID].Add(pos.Data);
                                         }
                                         catch (Exception)
                                         {
@@ -163,7 +162,7 @@ namespace SRAnalysis
 
             int penal = 0;
 
-            int minutosInfraccao = (int)p - (int)velocidadeDisparoZona;
+            int minutosInfraccao = p - (int)velocidadeDisparoZona;
 
             if (minutosInfraccao > 0)
             {

@@ -27,7 +27,6 @@ namespace SRAnalysis
             ops.deleteByProvaAndEtapaAndVeiculoAndTipoInfraccao(ProvaID, EtapaID, VeiculoID, 2);
 
             ArrayList lstInfraccoes = new ArrayList();
-            double Distancia = Distance;
             double distancia_min = double.MaxValue;
             int zona_min = -1;
             bool debug = true;
@@ -101,7 +100,7 @@ namespace SRAnalysis
                     IRota rotaAnt;
                     if (zonasEntreRadares.ContainsKey(rota.PosicaoID + 1))
                     {
-                        rotaAnt = (IRota)zonasEntreRadares[rota.PosicaoID + 1];
+                        rotaAnt = zonasEntreRadares[rota.PosicaoID + 1];
                     }
                     else rotaAnt = null;
 
@@ -118,7 +117,7 @@ namespace SRAnalysis
                             double rDistance = calculator.CalculateDistance(Point1, Point2, Point3, out pint, out inserida);
 
                             // Keeps the nearest segment over all zones; a point is off-route only
-                            // if even the nearest is farther than Distancia.
+                            // if even the nearest is farther than Distance.
                             if (rDistance < distancia_min && rDistance != double.PositiveInfinity && rDistance != double.NegativeInfinity)
                             {
                                 distancia_min = rDistance;
@@ -134,12 +133,12 @@ namespace SRAnalysis
 
                 // se a distancia minima do ponto de passagem ao eixo zona estiver fora da
                 // margem de erro das infraccoes, laminar
-                if (zona_min != -1 && distancia_min > Distancia && distancia_min != double.PositiveInfinity && distancia_min != double.NegativeInfinity)
+                if (zona_min != -1 && distancia_min > Distance && distancia_min != double.PositiveInfinity && distancia_min != double.NegativeInfinity)
                 {
                     ArrayList posicoesVeiculo = null;
 
                     if (RegistosVeiculos.ContainsKey(VeiculoID))
-                        posicoesVeiculo = (ArrayList)RegistosVeiculos[VeiculoID];
+                        posicoesVeiculo = RegistosVeiculos[VeiculoID];
 
                     if (posicoesVeiculo == null || !posicoesVeiculo.Contains(pos.Data))
                     {
@@ -168,7 +167,7 @@ namespace SRAnalysis
                             if (!RegistosVeiculos.ContainsKey(VeiculoID))
                                 RegistosVeiculos.Add(VeiculoID, new ArrayList());
 
-                            ((ArrayList)RegistosVeiculos[VeiculoID]).Add(pos.Data);
+                            RegistosVeiculos[VeiculoID].Add(pos.Data);
                         }
                         catch (Exception)
                         {
@@ -275,7 +274,7 @@ namespace SRAnalysis
             dc.Algorithm = new StraightLineDistance();
             double dist = dc.Algorithm.GetDistance(new EarthPoint(lat, lon), new EarthPoint(centerLat, centerLon));
 
-            if (dist <= (double)radius)
+            if (dist <= radius)
                 return true;
             else 
                 return false;

@@ -33,10 +33,5 @@ namespace SRODL.ClassDefinition.Rotas
         public int RotaID { get; set; }
         public double Distancia { get; set; }
         public int Penalizacao { get; set; }
-
-        public object Clone()
-        {
-            return MemberwiseClone();
-        }
     }
 }

@@ -1,11 +1,9 @@
-using System;
-
 namespace SRODL.Interfaces.Rotas
 {
     /// <summary>
     /// One infraction of a vehicle on a stage. RotaID is the GPS record it was found at.
     /// </summary>
-    public interface IInfraccao : ICloneable
+    public interface IInfraccao
     {
         int ProvaID { get; set; }
         int EtapaID { get; set; }
