@@ -70,7 +70,7 @@ namespace SRAnalysis.Reports
             this.ShowIcon = false;
             this.Text = "Relatório";
             this.ShowIcon = false;
-            this.Load += new System.EventHandler(this.FrmShowReports_Load);
+            this.Load += new System.EventHandler(this.FrmGlobalReports_Load);
             ((System.ComponentModel.ISupportInitialize)(this.MainReportBindingSource)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

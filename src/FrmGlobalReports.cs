@@ -382,7 +382,7 @@ namespace SRAnalysis.Reports
         /// <summary>
         /// Refreshes a second time when the form loads.
         /// </summary>
-        private void FrmShowReports_Load(object sender, EventArgs e)
+        private void FrmGlobalReports_Load(object sender, EventArgs e)
         {
               this.reportViewer1.RefreshReport();
         }

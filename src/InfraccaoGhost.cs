@@ -62,8 +62,8 @@ namespace SRAnalysis.Reports
         public List<InfraccaoGhost> GetInfraccaoByProvaIDAndTipoInfraccaoID(int ProvaID, int EtapaID, int TipoInfraccaoID)
         {
 
-            IBLInfraccao bllIfraccao = new BLInfraccao();
-            ArrayList arrayListInfraccoes = bllIfraccao.GetInfraccaoByProvaIDAndTipoInfraccaoID(ProvaID, EtapaID, TipoInfraccaoID);
+            IBLInfraccao bllInfraccao = new BLInfraccao();
+            ArrayList arrayListInfraccoes = bllInfraccao.GetInfraccaoByProvaIDAndTipoInfraccaoID(ProvaID, EtapaID, TipoInfraccaoID);
             List<InfraccaoGhost> lstInfraccoes = new List<InfraccaoGhost>();
           
             foreach (IInfraccao infraccao in arrayListInfraccoes)
@@ -81,9 +81,9 @@ namespace SRAnalysis.Reports
         /// Builds a new row from the source values and adds display fields; the description cache
         /// is shared across all rows of one call.
         /// </summary>
-        private InfraccaoGhost BuildIt(IInfraccao xpt)
+        private InfraccaoGhost BuildIt(IInfraccao infraccao)
         {
-            InfraccaoGhost infraccaoghost = new InfraccaoGhost(xpt.ProvaID, xpt.EtapaID, xpt.InfraccaoID, xpt.VeiculoID, xpt.TipoInfraccao, xpt.ZonaID, xpt.Velocidade, xpt.RotaID, xpt.Distancia, xpt.Penalizacao);
+            InfraccaoGhost infraccaoghost = new InfraccaoGhost(infraccao.ProvaID, infraccao.EtapaID, infraccao.InfraccaoID, infraccao.VeiculoID, infraccao.TipoInfraccao, infraccao.ZonaID, infraccao.Velocidade, infraccao.RotaID, infraccao.Distancia, infraccao.Penalizacao);
 
             //Destribuir o tipo de infraccao as variaveis ghost e a string do tipo de infraccao(descricao)
             if (!DesignacaoTipos.ContainsKey(infraccaoghost.TipoInfraccao))
@@ -102,7 +102,7 @@ namespace SRAnalysis.Reports
             infraccaoghost.Data = bllrotagps.GetRotaGPSByID(infraccaoghost.ProvaID, infraccaoghost.EtapaID,infraccaoghost.RotaID).Data.ToString();
 
             IBLZonaRadar bllzonaradar = new BLZonaRadar();
-            IZonaRadar zonaradar = bllzonaradar.GetZonaRadarByPosicaoID(infraccaoghost.ProvaID,infraccaoghost.EtapaID, xpt.ZonaID);
+            IZonaRadar zonaradar = bllzonaradar.GetZonaRadarByPosicaoID(infraccaoghost.ProvaID,infraccaoghost.EtapaID, infraccao.ZonaID);
             // ZonaID is overwritten with the zone found, so the row keeps the zone ID, not the
             // position ID used for the lookup.
             infraccaoghost.ZonaID = zonaradar.ZonaID;

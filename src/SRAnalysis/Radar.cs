@@ -64,16 +64,16 @@ namespace SRAnalysis
                 {
                     foreach(IRota rota in zonasEntreRadares.Values)
                     {
-                        IRota rotaAnt;
+                        IRota rotaSeguinte;
                         // A segment runs from a route position to the next PosicaoID; positions
                         // whose successor is not in any zone start no segment.
                         if (zonasEntreRadares.ContainsKey(rota.PosicaoID + 1))
                         {
-                            rotaAnt = zonasEntreRadares[rota.PosicaoID + 1];
+                            rotaSeguinte = zonasEntreRadares[rota.PosicaoID + 1];
                         }
-                        else rotaAnt = null;
+                        else rotaSeguinte = null;
 
-                        if (rotaAnt != null)
+                        if (rotaSeguinte != null)
                         {
                             int inserida = -1;
                             IPoint pint = null;
@@ -82,7 +82,7 @@ namespace SRAnalysis
                             {
                                 IPoint Point1 = new EarthPoint(pos.Latitude, pos.Longitude, 0);
                                 IPoint Point2 = new EarthPoint(rota.Latitude, rota.Longitude, 0);
-                                IPoint Point3 = new EarthPoint(rotaAnt.Latitude, rotaAnt.Longitude, 0);
+                                IPoint Point3 = new EarthPoint(rotaSeguinte.Latitude, rotaSeguinte.Longitude, 0);
                                 double rDistance = calculator.CalculateDistance(Point1, Point2, Point3, out pint, out inserida);
                                 double velocidadeDisparoZona = VelocidadeRadar[ZonaMatch[rota.PosicaoID]];
 
@@ -155,23 +155,23 @@ namespace SRAnalysis
         /// 50, speed 70 gives 20 over and penalty 2; 1-15 over gives 1, 31 or more gives 20, zero
         /// or less gives 0.
         /// </summary>
-        private int calculatePenalizacao(double velocidadeDisparoZona, int p)
+        private int calculatePenalizacao(double velocidadeDisparoZona, int velocidade)
         {
 
             // calculo penalizacao
 
             int penal = 0;
 
-            int minutosInfraccao = p - (int)velocidadeDisparoZona;
+            int excessoVelocidade = velocidade - (int)velocidadeDisparoZona;
 
-            if (minutosInfraccao > 0)
+            if (excessoVelocidade > 0)
             {
 
-                if (minutosInfraccao >= 1 && minutosInfraccao < 16)
+                if (excessoVelocidade >= 1 && excessoVelocidade < 16)
                     penal = 1;
-                else if (minutosInfraccao >= 16 && minutosInfraccao <= 30)
+                else if (excessoVelocidade >= 16 && excessoVelocidade <= 30)
                     penal = 2;
-                else if (minutosInfraccao >= 31)
+                else if (excessoVelocidade >= 31)
                     penal = 20;
 
             }
@@ -184,11 +184,11 @@ namespace SRAnalysis
         /// <summary>
         /// Returns the lowest value, or Int32.MaxValue for an empty dictionary.
         /// </summary>
-        private int MinVelocidadeDisparo(Dictionary<int, int> inteiro)
+        private int MinVelocidadeDisparo(Dictionary<int, int> velocidades)
         {
             int min = Int32.MaxValue;
 
-            foreach (int i in inteiro.Values)
+            foreach (int i in velocidades.Values)
             { 
                 if (i < min)
                     min = i;

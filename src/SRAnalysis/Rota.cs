@@ -18,7 +18,7 @@ namespace SRAnalysis
     /// </summary>
     public class Rota : IRadar
     {
-        #region IRota Members
+        #region IRadar Members
         public void CalculateInfractions(int ProvaID, int EtapaID, double Distance, int VeiculoID, ArrayList dsRotas)
         {
             DALInfraccao ops = new DALInfraccao();
@@ -97,14 +97,14 @@ namespace SRAnalysis
                 zona_min = -1;
                 foreach (IRota rota in zonasEntreRadares.Values)
                 {
-                    IRota rotaAnt;
+                    IRota rotaSeguinte;
                     if (zonasEntreRadares.ContainsKey(rota.PosicaoID + 1))
                     {
-                        rotaAnt = zonasEntreRadares[rota.PosicaoID + 1];
+                        rotaSeguinte = zonasEntreRadares[rota.PosicaoID + 1];
                     }
-                    else rotaAnt = null;
+                    else rotaSeguinte = null;
 
-                    if (rotaAnt != null)
+                    if (rotaSeguinte != null)
                     {
                         int inserida = -1;
                         IPoint pint = null;
@@ -113,7 +113,7 @@ namespace SRAnalysis
                         {
                             IPoint Point1 = new EarthPoint(pos.Latitude, pos.Longitude, 0);
                             IPoint Point2 = new EarthPoint(rota.Latitude, rota.Longitude, 0);
-                            IPoint Point3 = new EarthPoint(rotaAnt.Latitude, rotaAnt.Longitude, 0);
+                            IPoint Point3 = new EarthPoint(rotaSeguinte.Latitude, rotaSeguinte.Longitude, 0);
                             double rDistance = calculator.CalculateDistance(Point1, Point2, Point3, out pint, out inserida);
 
                             // Keeps the nearest segment over all zones; a point is off-route only
@@ -183,9 +183,9 @@ namespace SRAnalysis
             if (debug)
                 Console.WriteLine("Ini checkpoint -" + DateTime.Now.ToString());
 
-            ArrayList rPosicoesTmp = new DALMarco().GetCheckpointMarcosByProvaID(ProvaID, EtapaID);
+            ArrayList marcosCheckpoint = new DALMarco().GetCheckpointMarcosByProvaID(ProvaID, EtapaID);
 
-            foreach (IMarco marco in rPosicoesTmp)
+            foreach (IMarco marco in marcosCheckpoint)
             {
                 bool inRange = false;
                 // A checkpoint counts as reached if any remaining point lies within its radius, so
@@ -251,11 +251,11 @@ namespace SRAnalysis
         /// <summary>
         /// Returns the lowest value, or Int32.MaxValue for an empty dictionary.
         /// </summary>
-        private int MinVelocidadeDisparo(Dictionary<int, int> inteiro)
+        private int MinVelocidadeDisparo(Dictionary<int, int> velocidades)
         {
             int min = Int32.MaxValue;
 
-            foreach (int i in inteiro.Values)
+            foreach (int i in velocidades.Values)
             {
                 if (i < min)
                     min = i;
